@@ -83,8 +83,7 @@ namespace TechEditor_Provoke.decoded {
         }
 
         /// <summary>
-        /// Starts with opcode 13 and zeroed parameters, the same default opcode as the
-        /// two-parameter command.
+        /// Starts with opcode 13, a four-byte command, and zeroed parameters.
         /// </summary>
         public UnknownCommandThreeParameters() {
             rawHex = new String[4];

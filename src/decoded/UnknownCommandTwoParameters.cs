@@ -16,6 +16,7 @@ namespace TechEditor_Provoke.decoded {
         public string Variant {
             get { return rawHex[0]; }
             set {
+                // The value is stored without hyphen parsing, so it must already be plain hex.
                 rawHex[0] = value;
                 setLabel();
             }
@@ -70,11 +71,12 @@ namespace TechEditor_Provoke.decoded {
         }
 
         /// <summary>
-        /// Starts with opcode 13 and two zeroed parameters.
+        /// The default opcode is 10, the first entry in the three-byte list, with two zeroed
+        /// parameters.
         /// </summary>
         public UnknownCommandTwoParameters() {
             rawHex = new String[3];
-            rawHex[0] = "13";
+            rawHex[0] = "10";
             rawHex[1] = "00";
             rawHex[2] = "00";
             setLabel();
@@ -82,7 +84,7 @@ namespace TechEditor_Provoke.decoded {
 
         // Label is the name on the branch in tree
         private void setLabel() {
-            // For example, bytes 13, 0A, 0B give the label "Unknown13(0A, 0B)".
+            // For example, bytes 10, 0A, 0B give the label "Unknown10(0A, 0B)".
             String toLabel = "Unknown" + rawHex[0] + "(" + rawHex[1] + ", " + rawHex[2] + ")";
             this.Text = toLabel;
         }
