@@ -8,8 +8,9 @@ namespace TechEditor_Provoke.decoded {
     /// bytes in all.
     /// </summary>
     class CallSoundNode : DecodedNode {
-        // The Soundhex
-        [CategoryAttribute("Sound"),
+        // The Soundhex. Its category must not share the property's name: Mono's categorized grid
+        // files such a property under itself and never shows it.
+        [CategoryAttribute("Sounds"),
         DescriptionAttribute("Which Sound to load"),
         Browsable(true),
         TypeConverterAttribute(typeof(TechEditor_Provoke.TypeConverters.Sounds))]
