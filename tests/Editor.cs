@@ -105,6 +105,8 @@ namespace TechEditor_Provoke.Tests
 
         public void Click(string menuItem) => Get<ToolStripMenuItem>(menuItem + "ToolStripMenuItem").PerformClick();
 
+        public static void Press(Form form, string button) => form.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
+
         public void Select(int index) => Decoded.SelectedNode = Decoded.Nodes[index];
 
         public void Choose(string kind) => AddList.SelectedItem = AddList.Items.Cast<object>().First(item => item.ToString() == kind);

@@ -68,7 +68,7 @@ namespace TechEditor_Provoke.Tests
                 var seen = Editor.Answering(() => e.Click("loadRom"), dialog =>
                 {
                     dialog.Controls.OfType<ComboBox>().Single(box => box.Text == "").Text = e.RomPath;
-                    dialog.Controls.OfType<Button>().Single(button => button.Text == "Open").PerformClick();
+                    Editor.Press(dialog, "Open");
                 });
 
                 Assert.Equal(new[] { "Open" }, seen);
@@ -288,7 +288,7 @@ namespace TechEditor_Provoke.Tests
                     poison = (bool)properties["Poison"].GetValue(tech);
                     properties["MpCost"].SetValue(tech, "09");
                     properties["MagicDamage"].SetValue(tech, "7F");
-                    dialog.Controls.OfType<Button>().Single(button => button.Text == "OK (Save)").PerformClick();
+                    Editor.Press(dialog, "OK (Save)");
                 });
 
                 Assert.Equal(new[] { "Do you want to write to the rom first? (If not your changes will be lost)", "TechPropertiesForm" }, seen);

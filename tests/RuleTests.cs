@@ -135,7 +135,7 @@ namespace TechEditor_Provoke.Tests
                 properties["Stop"].SetValue(tech, false);
                 properties["Target"].SetValue(tech, "0B01-Enemy line");
                 properties["TechType"].SetValue(tech, "08-Multi Hit");
-                form.Controls.OfType<Button>().Single(button => button.Text == "Write To Rom").PerformClick();
+                Editor.Press(form, "Write To Rom");
                 form.Dispose();
 
                 byte[] expected = (byte[])e.Original.Clone();
@@ -165,7 +165,7 @@ namespace TechEditor_Provoke.Tests
                     }
                     object tech = dialog.Controls.OfType<PropertyGrid>().Single().SelectedObject;
                     TypeDescriptor.GetProperties(tech)["MpCost"].SetValue(tech, "09");
-                    dialog.Controls.OfType<Button>().Single(button => button.Text == "Cancel").PerformClick();
+                    Editor.Press(dialog, "Cancel");
                 });
 
                 byte[] rom = e.Rom;
