@@ -65,6 +65,8 @@ namespace TechEditor_Provoke.Tests
         {
             Editor.Run(e =>
             {
+                // Mono's dialog falls back to the Desktop when the folder it remembers is gone, and refuses a Desktop that is missing.
+                System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
                 var seen = Editor.Answering(() => e.Click("loadRom"), dialog =>
                 {
                     dialog.Controls.OfType<ComboBox>().Single(box => box.Text == "").Text = e.RomPath;
