@@ -189,8 +189,8 @@ namespace TechEditor_Provoke
         }
 
         /// <summary>
-        /// Entries written as "FF" with length 1 make those opcodes decode as a one-byte command
-        /// named FF, not as the opcode actually read.
+        /// Each entry is named by the opcode it is stored under, so a decoded command keeps the
+        /// opcode actually read; the length counts the opcode.
         /// </summary>
         void initAllCommandLengths()
         {
@@ -216,14 +216,14 @@ namespace TechEditor_Provoke
             allCommands[0x13] = new CommandAndLength("13", 4);
             allCommands[0x14] = new CommandAndLength("14", 2);
             allCommands[0x15] = new CommandAndLength("15", 3);
-            allCommands[0x16] = new CommandAndLength("FF", 1);
-            allCommands[0x17] = new CommandAndLength("FF", 1);
-            allCommands[0x18] = new CommandAndLength("FF", 1);
+            allCommands[0x16] = new CommandAndLength("16", 1);
+            allCommands[0x17] = new CommandAndLength("17", 1);
+            allCommands[0x18] = new CommandAndLength("18", 1);
             allCommands[0x19] = new CommandAndLength("19", 3);
             allCommands[0x1A] = new CommandAndLength("1A", 1);
             allCommands[0x1B] = new CommandAndLength("1B", 2);
             allCommands[0x1C] = new CommandAndLength("1C", 2);
-            allCommands[0x1D] = new CommandAndLength("FF", 1);
+            allCommands[0x1D] = new CommandAndLength("1D", 1);
             allCommands[0x1E] = new CommandAndLength("1E", 2);
             allCommands[0x1F] = new CommandAndLength("1F", 1);
             allCommands[0x20] = new CommandAndLength("20", 2);
@@ -311,7 +311,7 @@ namespace TechEditor_Provoke
             allCommands[0x72] = new CommandAndLength("72", 2);
             allCommands[0x73] = new CommandAndLength("73", 2);
             allCommands[0x74] = new CommandAndLength("74", 2);
-            allCommands[0x75] = new CommandAndLength("FF", 1);
+            allCommands[0x75] = new CommandAndLength("75", 1);
             allCommands[0x76] = new CommandAndLength("76", 3);
             allCommands[0x77] = new CommandAndLength("77", 2);
             allCommands[0x78] = new CommandAndLength("78", 2);
@@ -775,27 +775,28 @@ namespace TechEditor_Provoke
         void WriteToRom()
         {
             isDirty = false;
-            FileStream fs = new FileStream(currentRomPath, FileMode.Open, FileAccess.ReadWrite);
-
-            StringBuilder sb = new StringBuilder();
-
-            byte[] bytesToWrite = new byte[writeLength];
-            int i = 0;
-            foreach (TreeNode node in decodedTree.Nodes)
+            using (FileStream fs = new FileStream(currentRomPath, FileMode.Open, FileAccess.ReadWrite))
             {
-                DecodedNode dn = (DecodedNode)node;
-                foreach (string raw in dn.rawHex)
-                {
-                    bytesToWrite[i] = byte.Parse(raw, System.Globalization.NumberStyles.HexNumber);
-                    sb.Append(bytesToWrite[i].ToString());
-                    i++;
-                }
-            }
 
-            // Only the script range is overwritten; the rest of the file stays as it was.
-            fs.Seek(writeStart, SeekOrigin.Begin);
-            fs.Write(bytesToWrite, 0, bytesToWrite.Length);
-            fs.Close();
+                StringBuilder sb = new StringBuilder();
+
+                byte[] bytesToWrite = new byte[writeLength];
+                int i = 0;
+                foreach (TreeNode node in decodedTree.Nodes)
+                {
+                    DecodedNode dn = (DecodedNode)node;
+                    foreach (string raw in dn.rawHex)
+                    {
+                        bytesToWrite[i] = byte.Parse(raw, System.Globalization.NumberStyles.HexNumber);
+                        sb.Append(bytesToWrite[i].ToString());
+                        i++;
+                    }
+                }
+
+                // Only the script range is overwritten; the rest of the file stays as it was.
+                fs.Seek(writeStart, SeekOrigin.Begin);
+                fs.Write(bytesToWrite, 0, bytesToWrite.Length);
+            }
             refresh();
         }
 
@@ -973,8 +974,7 @@ namespace TechEditor_Provoke
             {
                 // Inserts a fresh copy each time, so pasting twice never adds the same TreeNode
                 // instance twice.
-                copyNode = copyNode.makeCopy();
-                addNode(copyNode);
+                addNode(copyNode.makeCopy());
             }
         }
 

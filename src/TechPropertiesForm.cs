@@ -105,21 +105,20 @@ namespace TechEditor_Provoke {
         // Write new things to rom
         private void WriteToRom(object sender, EventArgs e) {
             // Open rom to write to
-            FileStream fs = new FileStream(currentRom, FileMode.Open, FileAccess.ReadWrite);
-            // Row N of rawHex2 must belong to importantBytes[N]; the loop pairs them by position,
-            // not by name.
-            string[][] rawHexes = propertyObject.rawHex2;
-            int writeIndex = 0;
-            foreach (StartAndLength indexAndLength in importantBytes) {
-                // Get all the info we need to write
-                string[] currentRawHexToWrite = rawHexes[writeIndex];
-                int writeStart = indexAndLength.start;
-                int writeLength = indexAndLength.length;
-                writeDataToRom(fs, writeStart, writeLength, currentRawHexToWrite);
-                writeIndex++;
+            using (FileStream fs = new FileStream(currentRom, FileMode.Open, FileAccess.ReadWrite)) {
+                // Row N of rawHex2 must belong to importantBytes[N]; the loop pairs them by position,
+                // not by name.
+                string[][] rawHexes = propertyObject.rawHex2;
+                int writeIndex = 0;
+                foreach (StartAndLength indexAndLength in importantBytes) {
+                    // Get all the info we need to write
+                    string[] currentRawHexToWrite = rawHexes[writeIndex];
+                    int writeStart = indexAndLength.start;
+                    int writeLength = indexAndLength.length;
+                    writeDataToRom(fs, writeStart, writeLength, currentRawHexToWrite);
+                    writeIndex++;
+                }
             }
-            // Close
-            fs.Close();
         }
 
         // Writes a certain amount of data to the rom
@@ -130,7 +129,7 @@ namespace TechEditor_Provoke {
             // zero and are still written; if it is longer, this throws.
             for (int i = 0; i < writeData.Length; i++) {
                 // Each string must be a hex byte from 00 to FF; anything else makes Byte.Parse
-                // throw before the stream is closed.
+                // throw, and the caller's using block still closes the stream.
                 bytesToWrite[i] = Byte.Parse(writeData[i], System.Globalization.NumberStyles.HexNumber);
             }
             // Write it

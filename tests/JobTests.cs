@@ -214,6 +214,9 @@ namespace TechEditor_Provoke.Tests
         {
             Editor.Run(e =>
             {
+                byte[] rom = e.Rom;
+                rom[Editor.ScriptStart + Editor.Script.Length] = 0x16;
+                System.IO.File.WriteAllBytes(e.RomPath, rom);
                 e.Open();
                 e.Select(1);
                 e.Click("delete");
@@ -221,7 +224,7 @@ namespace TechEditor_Provoke.Tests
                 e.Click("writeToRom");
 
                 byte[] expected = (byte[])e.Original.Clone();
-                byte[] shifted = Editor.Script.Take(14).Concat(Editor.Script.Skip(16)).ToArray();
+                byte[] shifted = Editor.Script.Take(14).Concat(Editor.Script.Skip(16)).Concat(new byte[] { 0x16 }).ToArray();
                 Array.Clear(expected, Editor.ScriptStart, Editor.ScriptLength);
                 shifted.CopyTo(expected, Editor.ScriptStart);
                 Assert.Equal(expected, e.Rom);

@@ -133,6 +133,8 @@ namespace TechEditor_Provoke.Tests
                 properties["Sleep"].SetValue(tech, true);
                 properties["Stop"].SetValue(tech, true);
                 properties["Stop"].SetValue(tech, false);
+                properties["Beserk"].SetValue(tech, false);
+                properties["Confuse"].SetValue(tech, false);
                 properties["Target"].SetValue(tech, "0B01-Enemy line");
                 properties["TechType"].SetValue(tech, "08-Multi Hit");
                 Editor.Press(form, "Write To Rom");

@@ -92,7 +92,7 @@ namespace TechEditor_Provoke.Properties
 					statusEffect |= 0x01;
 				}
 				else{
-					statusEffect ^= 0x01;
+					statusEffect &= 0xFE;
 				}		
 				// "X2" writes two uppercase digits, for example 5 becomes "05" and 0xC4 becomes
 				// "C4", to match the constructor's format.
@@ -117,7 +117,7 @@ namespace TechEditor_Provoke.Properties
 					statusEffect |= 0x02;
 				}
 				else{
-					statusEffect ^= 0x02;
+					statusEffect &= 0xFD;
 				}		
 				rawHex2[TechPropertiesForm.STATUS_INDEX][0] = statusEffect.ToString("X2");
 				
@@ -140,7 +140,7 @@ namespace TechEditor_Provoke.Properties
 					statusEffect |= 0x04;
 				}
 				else{
-					statusEffect ^= 0x04;
+					statusEffect &= 0xFB;
 				}		
 				rawHex2[TechPropertiesForm.STATUS_INDEX][0] = statusEffect.ToString("X2");
 				
@@ -163,7 +163,7 @@ namespace TechEditor_Provoke.Properties
 					statusEffect |= 0x08;
 				}
 				else{
-					statusEffect ^= 0x08;
+					statusEffect &= 0xF7;
 				}		
 				rawHex2[TechPropertiesForm.STATUS_INDEX][0] = statusEffect.ToString("X2");
 				
@@ -186,7 +186,7 @@ namespace TechEditor_Provoke.Properties
 					statusEffect |= 0x10;
 				}
 				else{
-					statusEffect ^= 0x10;
+					statusEffect &= 0xEF;
 				}		
 				rawHex2[TechPropertiesForm.STATUS_INDEX][0] = statusEffect.ToString("X2");
 				
@@ -209,7 +209,7 @@ namespace TechEditor_Provoke.Properties
 					statusEffect |= 0x20;
 				}
 				else{
-					statusEffect ^= 0x20;
+					statusEffect &= 0xDF;
 				}		
 				rawHex2[TechPropertiesForm.STATUS_INDEX][0] = statusEffect.ToString("X2");
 				
@@ -232,7 +232,7 @@ namespace TechEditor_Provoke.Properties
 					statusEffect |= 0x40;
 				}
 				else{
-					statusEffect ^= 0x40;
+					statusEffect &= 0xBF;
 				}		
 				rawHex2[TechPropertiesForm.STATUS_INDEX][0] = statusEffect.ToString("X2");
 				
@@ -255,7 +255,7 @@ namespace TechEditor_Provoke.Properties
 					statusEffect |= 0x80;
 				}
 				else{
-					statusEffect ^= 0x80;
+					statusEffect &= 0x7F;
 				}		
 				rawHex2[TechPropertiesForm.STATUS_INDEX][0] = statusEffect.ToString("X2");
 				
@@ -279,7 +279,7 @@ namespace TechEditor_Provoke.Properties
 					statusEffect |= 0x01;
 				}
 				else{
-					statusEffect ^= 0x01;
+					statusEffect &= 0xFE;
 				}		
 				rawHex2[TechPropertiesForm.STATUS_INDEX][0] = statusEffect.ToString("X2");
 				MessageBox.Show("Hex = " + rawHex2[TechPropertiesForm.STATUS_INDEX][0] + " byte= " + statusEffect);
@@ -301,7 +301,7 @@ namespace TechEditor_Provoke.Properties
 					statusEffect |= 0x02;
 				}
 				else{
-					statusEffect ^= 0x02;
+					statusEffect &= 0xFD;
 				}		
 				rawHex2[TechPropertiesForm.STATUS_INDEX][0] = statusEffect.ToString("X2");
 				
@@ -324,7 +324,7 @@ namespace TechEditor_Provoke.Properties
 					statusEffect |= 0x04;
 				}
 				else{
-					statusEffect ^= 0x04;
+					statusEffect &= 0xFB;
 				}		
 				rawHex2[TechPropertiesForm.STATUS_INDEX][0] = statusEffect.ToString("X2");
 				
@@ -346,7 +346,7 @@ namespace TechEditor_Provoke.Properties
 					statusEffect |= 0x08;
 				}
 				else{
-					statusEffect ^= 0x08;
+					statusEffect &= 0xF7;
 				}		
 				rawHex2[TechPropertiesForm.STATUS_INDEX][0] = statusEffect.ToString("X2");
 				
@@ -368,7 +368,7 @@ namespace TechEditor_Provoke.Properties
 					statusEffect |= 0x10;
 				}
 				else{
-					statusEffect ^= 0x10;
+					statusEffect &= 0xEF;
 				}		
 				rawHex2[TechPropertiesForm.STATUS_INDEX][0] = statusEffect.ToString("X2");
 				
@@ -391,7 +391,7 @@ namespace TechEditor_Provoke.Properties
 					statusEffect |= 0x20;
 				}
 				else{
-					statusEffect ^= 0x20;
+					statusEffect &= 0xDF;
 				}		
 				rawHex2[TechPropertiesForm.STATUS_INDEX][0] = statusEffect.ToString("X2");
 				
@@ -414,7 +414,7 @@ namespace TechEditor_Provoke.Properties
 					statusEffect |= 0x40;
 				}
 				else{
-					statusEffect ^= 0x40;
+					statusEffect &= 0xBF;
 				}		
 				rawHex2[TechPropertiesForm.STATUS_INDEX][0] = statusEffect.ToString("X2");
 				
@@ -437,7 +437,7 @@ namespace TechEditor_Provoke.Properties
 					statusEffect |= 0x80;
 				}
 				else{
-					statusEffect ^= 0x80;
+					statusEffect &= 0x7F;
 				}		
 				rawHex2[TechPropertiesForm.STATUS_INDEX][0] = statusEffect.ToString("X2");
 			}
