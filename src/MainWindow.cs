@@ -31,10 +31,7 @@ namespace TechEditor_Provoke
         static int[] cyclone = { 0, 0x0E, 919817, 919963, 0x92, 793293, 794955, 795964 };
         static int[] slash = { 0, 0x18, 919964, 920163, 0xC7, 793295, 794967, 795965 };
         static int[] lightning = { 0, 0x16, 920164, 920497, 0x14D, 793297, 794979, 795966 };
-        /// <summary>
-        /// Read as a decimal integer literal, so this is 8.
-        /// </summary>
-        static int[] spincut = { 0, 08, 920498, 920723, 0xe1, 793299, 794991, 795967 };
+        static int[] spincut = { 0, 0x08, 920498, 920723, 0xe1, 793299, 794991, 795967 };
         static int[] lightning2 = { 0, 0x1c, 920724, 921089, 0x16D, 793301, 795003, 795968 };
         static int[] life  = { 0, 0x10, 921090, 921237, 0x93, 793303, 795015, 795969 };
         static int[] confuse = { 0, 0x10, 921238, 921487, 0xF9, 793305, 795027, 795970 };
@@ -475,11 +472,8 @@ namespace TechEditor_Provoke
         void loadCurrentRom()
         {
             decodedTree.Nodes.Clear();
-            StringBuilder sb;
             FileStream fs = new FileStream(currentRomPath, FileMode.Open, FileAccess.ReadWrite);
-            sb = new StringBuilder((int)fs.Length);
             int length = (int)fs.Length;
-            bytesOfRom = new byte[length];
 
             BinaryReader br = new BinaryReader(fs);
             bytesOfRom = br.ReadBytes(length);
@@ -666,7 +660,7 @@ namespace TechEditor_Provoke
                 }
                 else
                 {
-                    CommandAndLength cal = allCommands[(int)parsed];
+                    CommandAndLength cal = allCommands[parsed];
                     string justCommand = cal.command;
 
                     // Length counts the opcode, so length n means n - 1 parameter bytes. A length
@@ -759,8 +753,8 @@ namespace TechEditor_Provoke
             {
                 DecodedNode dn = (DecodedNode)node;
                 StringBuilder sb = new StringBuilder();
-                foreach (string subNode in dn.rawHex)
-                    sb.Append(subNode);
+                foreach (string hexByte in dn.rawHex)
+                    sb.Append(hexByte);
                 hexTree.Nodes.Add(sb.ToString());
             }
 
@@ -777,9 +771,6 @@ namespace TechEditor_Provoke
             isDirty = false;
             using (FileStream fs = new FileStream(currentRomPath, FileMode.Open, FileAccess.ReadWrite))
             {
-
-                StringBuilder sb = new StringBuilder();
-
                 byte[] bytesToWrite = new byte[writeLength];
                 int i = 0;
                 foreach (TreeNode node in decodedTree.Nodes)
@@ -788,7 +779,6 @@ namespace TechEditor_Provoke
                     foreach (string raw in dn.rawHex)
                     {
                         bytesToWrite[i] = byte.Parse(raw, System.Globalization.NumberStyles.HexNumber);
-                        sb.Append(bytesToWrite[i].ToString());
                         i++;
                     }
                 }
@@ -828,12 +818,10 @@ namespace TechEditor_Provoke
         {
             if (decodedTree.SelectedNode != null)
             {
-                DecodedNode dn;
-                DecodedNode ddn = (DecodedNode)addNodeDropDown.SelectedItem;
+                DecodedNode template = (DecodedNode)addNodeDropDown.SelectedItem;
                 // The drop-down holds templates, so a copy is inserted to keep the same instance
                 // from being added twice.
-                dn = ddn.makeCopy();
-                addNode(dn);   
+                addNode(template.makeCopy());
             }
             else
                 MessageBox.Show("Select where you want to put it on the tree first");
@@ -887,12 +875,12 @@ namespace TechEditor_Provoke
         void CopyHex()
         {
             StringBuilder sb = new StringBuilder();
-            foreach (TreeNode selectedNode in decodedTree.Nodes)
+            foreach (TreeNode node in decodedTree.Nodes)
             {
-                DecodedNode dn = (DecodedNode)selectedNode;
-                foreach (string node in dn.rawHex)
+                DecodedNode dn = (DecodedNode)node;
+                foreach (string hexByte in dn.rawHex)
                 {
-                    sb.Append(node + " ");
+                    sb.Append(hexByte + " ");
                 }
 
             }
