@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -11,11 +10,11 @@ namespace TechEditor_Provoke.decoded {
     /// </summary>
     abstract public class DecodedNode : TreeNode, ICustomTypeDescriptor {
         // Attributes common to all nodes
-        public string[] rawHex;
         /// <summary>
         /// rawHex holds the command's bytes as hex strings, with the opcode first and then its
         /// parameters.
         /// </summary>
+        public string[] rawHex;
         public string prettyName;
         // Every node should implement this function
         abstract public DecodedNode makeCopy();
@@ -27,16 +26,10 @@ namespace TechEditor_Provoke.decoded {
 
         // Filters out the attributes above
         private PropertyDescriptorCollection FilterProperties(PropertyDescriptorCollection pdc) {
-            // Despite its name, this list holds the names to drop; a property is kept only when
-            // its name is not in it.
-            ArrayList toKeepNames = new ArrayList();
-            foreach (String str in NamesToRemove) {
-                toKeepNames.Add(str);
-            }
             PropertyDescriptorCollection pdc2 =
                 new PropertyDescriptorCollection(new PropertyDescriptor[] { });
             foreach (PropertyDescriptor pd in pdc) {
-                if (!toKeepNames.Contains(pd.Name)) pdc2.Add(pd);
+                if (!NamesToRemove.Contains(pd.Name)) pdc2.Add(pd);
             }
             return pdc2;
         }
