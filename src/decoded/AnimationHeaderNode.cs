@@ -53,7 +53,7 @@ namespace TechEditor_Provoke.decoded
 		private void setLabel()
 		{
 			
-			Text="AnimationHeader(" + rawHex[0] + ")";
+			Text="AnimationHeader(" + rawHex[ACTION_DOER_BYTE] + ")";
 		}
 		
 		public override DecodedNode makeCopy()

@@ -18,8 +18,8 @@ namespace TechEditor_Provoke.decoded {
             get { return rawHex[1]; }
             set {
                 // Stores just the hex code from an entry in the Sounds list.
-                string indirectAddr = TechEditor_Provoke.MainWindow.parseBeforeHyphen(value);
-                rawHex[1] = indirectAddr;
+                string parsedValue = TechEditor_Provoke.MainWindow.parseBeforeHyphen(value);
+                rawHex[1] = parsedValue;
                 setLabel();
             }
         }

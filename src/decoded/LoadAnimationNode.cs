@@ -39,7 +39,7 @@ namespace TechEditor_Provoke.decoded {
             set {
                 // Unlike Animation, the value is stored as typed, with no hyphen parsing.
                 rawHex[0] = value;
-                variant = value; ;
+                variant = value;
                 setLabel();}
         }
         // Copy node

@@ -17,8 +17,8 @@ namespace TechEditor_Provoke.decoded {
             set {
                 // Keeps only the hex code before the hyphen, so the Animations dropdown label is
                 // never stored in rawHex.
-                string indirectAddr = TechEditor_Provoke.MainWindow.parseBeforeHyphen(value);
-                rawHex[1] = indirectAddr;
+                string parsedValue = TechEditor_Provoke.MainWindow.parseBeforeHyphen(value);
+                rawHex[1] = parsedValue;
                 setLabel();
             }
         }

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using TechEditor_Provoke.decoded;
 
 namespace TechEditor_Provoke.decoded
 {
