@@ -16,14 +16,14 @@ namespace TechEditor_Provoke.Properties
 		/// property and one Status Defense property, so both properties read and write the same
 		/// bit.
 		/// </summary>
-		private static int FIRSTBIT = 0x01;
-		private static int SECONDBIT = 0x02;
-		private static int THIRDBIT = 0x04;
-		private static int FOURTHBIT = 0x08;
-		private static int FIFTHBIT = 0x10;
-		private static int SIXTHBIT = 0x20;
-		private static int SEVENTHBIT = 0x40;
-		private static int EIGTHBIT = 0x80;
+		private const int FIRSTBIT = 0x01;
+		private const int SECONDBIT = 0x02;
+		private const int THIRDBIT = 0x04;
+		private const int FOURTHBIT = 0x08;
+		private const int FIFTHBIT = 0x10;
+		private const int SIXTHBIT = 0x20;
+		private const int SEVENTHBIT = 0x40;
+		private const int EIGTHBIT = 0x80;
 		/// <summary>
 		/// Working copy of the status byte. Every status setter writes it back to
 		/// rawHex2[STATUS_INDEX][0] right away, so the two always agree after any edit.
@@ -89,7 +89,7 @@ namespace TechEditor_Provoke.Properties
 				if(value)
 				{
 					// Setting uses OR, so setting an already set bit leaves the byte unchanged.
-					statusEffect |= 0x01;
+					statusEffect |= FIRSTBIT;
 				}
 				else{
 					statusEffect &= 0xFE;
@@ -114,7 +114,7 @@ namespace TechEditor_Provoke.Properties
 			{
 				if(value)
 				{
-					statusEffect |= 0x02;
+					statusEffect |= SECONDBIT;
 				}
 				else{
 					statusEffect &= 0xFD;
@@ -137,7 +137,7 @@ namespace TechEditor_Provoke.Properties
 			{
 				if(value)
 				{
-					statusEffect |= 0x04;
+					statusEffect |= THIRDBIT;
 				}
 				else{
 					statusEffect &= 0xFB;
@@ -160,7 +160,7 @@ namespace TechEditor_Provoke.Properties
 			{
 				if(value)
 				{
-					statusEffect |= 0x08;
+					statusEffect |= FOURTHBIT;
 				}
 				else{
 					statusEffect &= 0xF7;
@@ -183,7 +183,7 @@ namespace TechEditor_Provoke.Properties
 			{
 				if(value)
 				{
-					statusEffect |= 0x10;
+					statusEffect |= FIFTHBIT;
 				}
 				else{
 					statusEffect &= 0xEF;
@@ -206,7 +206,7 @@ namespace TechEditor_Provoke.Properties
 			{
 				if(value)
 				{
-					statusEffect |= 0x20;
+					statusEffect |= SIXTHBIT;
 				}
 				else{
 					statusEffect &= 0xDF;
@@ -229,7 +229,7 @@ namespace TechEditor_Provoke.Properties
 			{
 				if(value)
 				{
-					statusEffect |= 0x40;
+					statusEffect |= SEVENTHBIT;
 				}
 				else{
 					statusEffect &= 0xBF;
@@ -252,7 +252,7 @@ namespace TechEditor_Provoke.Properties
 			{
 				if(value)
 				{
-					statusEffect |= 0x80;
+					statusEffect |= EIGTHBIT;
 				}
 				else{
 					statusEffect &= 0x7F;
@@ -276,7 +276,7 @@ namespace TechEditor_Provoke.Properties
 			{
 				if(value)
 				{
-					statusEffect |= 0x01;
+					statusEffect |= FIRSTBIT;
 				}
 				else{
 					statusEffect &= 0xFE;
@@ -298,7 +298,7 @@ namespace TechEditor_Provoke.Properties
 			{
 				if(value)
 				{
-					statusEffect |= 0x02;
+					statusEffect |= SECONDBIT;
 				}
 				else{
 					statusEffect &= 0xFD;
@@ -321,7 +321,7 @@ namespace TechEditor_Provoke.Properties
 			{
 				if(value)
 				{
-					statusEffect |= 0x04;
+					statusEffect |= THIRDBIT;
 				}
 				else{
 					statusEffect &= 0xFB;
@@ -343,7 +343,7 @@ namespace TechEditor_Provoke.Properties
 			{
 				if(value)
 				{
-					statusEffect |= 0x08;
+					statusEffect |= FOURTHBIT;
 				}
 				else{
 					statusEffect &= 0xF7;
@@ -365,7 +365,7 @@ namespace TechEditor_Provoke.Properties
 			{
 				if(value)
 				{
-					statusEffect |= 0x10;
+					statusEffect |= FIFTHBIT;
 				}
 				else{
 					statusEffect &= 0xEF;
@@ -388,7 +388,7 @@ namespace TechEditor_Provoke.Properties
 			{
 				if(value)
 				{
-					statusEffect |= 0x20;
+					statusEffect |= SIXTHBIT;
 				}
 				else{
 					statusEffect &= 0xDF;
@@ -411,7 +411,7 @@ namespace TechEditor_Provoke.Properties
 			{
 				if(value)
 				{
-					statusEffect |= 0x40;
+					statusEffect |= SEVENTHBIT;
 				}
 				else{
 					statusEffect &= 0xBF;
@@ -434,7 +434,7 @@ namespace TechEditor_Provoke.Properties
 			{
 				if(value)
 				{
-					statusEffect |= 0x80;
+					statusEffect |= EIGTHBIT;
 				}
 				else{
 					statusEffect &= 0x7F;
