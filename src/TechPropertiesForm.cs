@@ -17,7 +17,7 @@ namespace TechEditor_Provoke {
         public static int TECH_TYPE_INDEX = 3;
         public static int MAGIC_TYPE_INDEX = 4;
         public static int HIT_PERCENT_ONE_INDEX = 5;
-        public static int HIT_PERCENT_TWO = 6;
+        public static int HIT_PERCENT_TWO_INDEX = 6;
         public static int UNKNOWN_BYTE_6_INDEX = 7;
         public static int DAMAGE_DIVIDER_INDEX = 8;
         public static int UNKNOWN_BYTE_8_INDEX = 9;
@@ -82,7 +82,7 @@ namespace TechEditor_Provoke {
             importantBytes[MAGIC_TYPE_INDEX] = new StartAndLength(locationOfProperties + 1, MAGIC_TYPE_LENGTH);
             importantBytes[STATUS_INDEX] = new StartAndLength(locationOfProperties + 2, STATUS_BYTE_LENGTH);
             importantBytes[HIT_PERCENT_ONE_INDEX] = new StartAndLength(locationOfProperties + 3, UNKNOWN_BYTE_4_LENGTH);
-            importantBytes[HIT_PERCENT_TWO] = new StartAndLength(locationOfProperties + 4, UNKNOWN_BYTE_5_LENGTH);
+            importantBytes[HIT_PERCENT_TWO_INDEX] = new StartAndLength(locationOfProperties + 4, UNKNOWN_BYTE_5_LENGTH);
             importantBytes[UNKNOWN_BYTE_6_INDEX] = new StartAndLength(locationOfProperties + 5, UNKNOWN_BYTE_6_LENGTH);
             importantBytes[DAMAGE_DIVIDER_INDEX] = new StartAndLength(locationOfProperties + 6, UNKNOWN_BYTE_7_LENGTH);
             importantBytes[UNKNOWN_BYTE_8_INDEX] = new StartAndLength(locationOfProperties + 7, UNKNOWN_BYTE_8_LENGTH);

@@ -470,13 +470,13 @@ namespace TechEditor_Provoke.Properties
 		{
 			get
 			{
-				return rawHex2[TechPropertiesForm.HIT_PERCENT_TWO][0];
+				return rawHex2[TechPropertiesForm.HIT_PERCENT_TWO_INDEX][0];
 			}
 		
 			set
 			{		
 				string referenceString = MainWindow.parseBeforeHyphen(value);
-				rawHex2[TechPropertiesForm.HIT_PERCENT_TWO][0] = referenceString;			
+				rawHex2[TechPropertiesForm.HIT_PERCENT_TWO_INDEX][0] = referenceString;			
 			}
 		}
 		
