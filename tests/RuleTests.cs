@@ -6,7 +6,7 @@ using Xunit;
 namespace TechEditor_Provoke.Tests
 {
     /// <summary>
-    /// The rules, branches and error paths that the jobs rest on.
+    /// Decoding, the byte cap, refusals, write-back, revert and the properties dialog in depth.
     /// </summary>
     public class RuleTests
     {

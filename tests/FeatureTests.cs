@@ -10,9 +10,9 @@ using Xunit;
 namespace TechEditor_Provoke.Tests
 {
     /// <summary>
-    /// One short test for each job of the editor, in the order of the jobs list.
+    /// One short test for each thing the editor does, from start to exit.
     /// </summary>
-    public class JobTests
+    public class FeatureTests
     {
         /// <summary>
         /// Runs Program.Main until a timer has handed its window to act.
